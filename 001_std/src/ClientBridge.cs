@@ -62,6 +62,11 @@ public class ClientBridge : IDisposable
         Module1.ki(this.thisclient);
     }
 
+    public unsafe void MMK_SentPMessage(string message, string playerId)
+    {
+        Module1.MK_SentPMessage(this.thisclient, message, int.Parse(playerId));
+    }
+
     public Hashtable MMK_ReturnPlayers()
     {
         return playerTable;

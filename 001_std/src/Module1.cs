@@ -15,6 +15,9 @@ using System.Runtime.ConstrainedExecution;
 using System.Runtime.InteropServices;
 using System.Security;
 using System.Threading;
+using System.Collections.Generic;
+using System.Configuration;
+using std;
 
 internal partial class Module1 {
     /// <summary>
@@ -86,6 +89,28 @@ internal partial class Module1 {
     internal static int lockDepth;
 
     /// <summary>
+    /// Set by ClientBridge.MMK_EndGame and cleared by jr: while it is set, each loop step in ki
+    /// tells the lobby server that its client leaves.
+    /// </summary>
+    internal static bool endgame;
+
+    internal static int cr;
+    internal static bool co;
+    internal static bool cq;
+    internal static bool cu;
+    internal static uint cy;
+    internal static unsafe delegate*<void>* cz;
+    internal static unsafe delegate*<void>* da;
+    internal static uint _TheOrginalFPUMode;
+    internal static uint __native_dllmain_reason;
+    internal static uint __native_vcclrit_reason;
+    internal static __enative_startup_state __native_startup_state;
+
+    internal enum __enative_startup_state {
+        __uninitialized
+    }
+
+    /// <summary>
     /// This declaration, __security_init_cookie and AllocateArray carry MethodImplOptions.Unmanaged
     /// with no DllImport, so that flag alone binds them to an unmanaged body. PreserveSig keeps the
     /// signature exactly as written.
@@ -99,7 +124,7 @@ internal partial class Module1 {
     /// can be read with Marshal.GetLastWin32Error. The ThisCall entries take the native object as
     /// their first pointer argument.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "_amsg_exit", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern void _amsg_exit(int code);
@@ -108,57 +133,57 @@ internal partial class Module1 {
     [SuppressUnmanagedCodeSecurity]
     public static extern void __security_init_cookie();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [DllImport("kernel32", EntryPoint = "Sleep", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern void Sleep(uint dwMilliseconds);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcmrt", EntryPoint = "ThrowModuleLoadException", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern void ThrowModuleLoadException(string message, Exception innerException);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcmrt", EntryPoint = "ThrowModuleLoadException", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern void ThrowModuleLoadException(string message);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcmrt", EntryPoint = "RaiseNativeFailure", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern void RaiseNativeFailure();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcmrt", EntryPoint = "ThrowNestedModuleLoadException", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern void ThrowNestedModuleLoadException(Exception innerException, Exception nestedException);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcmrt", EntryPoint = "RegisterModuleUninitializer", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern void RegisterModuleUninitializer(EventHandler handler);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "_cexit", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern void _cexit();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("RakNet", EntryPoint = "terminate", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern void terminate();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "_encode_pointer", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* _encode_pointer(void* pointer);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "_decode_pointer", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* _decode_pointer(void* pointer);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "_encoded_null", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* _encoded_null();
@@ -167,77 +192,77 @@ internal partial class Module1 {
     /// Takes the target object as its this pointer and returns a pointer of the same type. Callers
     /// pair each use with DestroyString on the same target.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("RakNet", EntryPoint = "ConstructStringCopy", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe NativeBlock* ConstructString(NativeBlock* target, NativeBlock* source);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("RakNet", EntryPoint = "DestroyString", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void DestroyString(NativeBlock* target);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("RakNet", EntryPoint = "GetStringChars", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe sbyte* GetStringChars(NativeBlock* target);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "malloc", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* @new(uint size);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "free", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void delete(void* pointer);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "free", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void DeleteArray(void* pointer);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("RakNet", EntryPoint = "ConstructExceptionCopy", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe std.exception* ConstructException(std.exception* target, std.exception* source);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("RakNet", EntryPoint = "DestroyException", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void DestroyException(std.exception* target);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "__FrameUnwindFilter", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* exceptionPointers);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("RakNet", EntryPoint = "ConstructString", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe NativeBlock* ConstructString(NativeBlock* target);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("RakNet", EntryPoint = "ConstructStringFromChars", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe NativeBlock* ConstructString(NativeBlock* target, sbyte* text);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("RakNet", EntryPoint = "AssignStringCopy", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe NativeBlock* AssignString(NativeBlock* target, NativeBlock* source);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("RakNet", EntryPoint = "AssignStringFromChars", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe NativeBlock* AssignString(NativeBlock* target, sbyte* text);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "__CxxQueryExceptionSize", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern int __CxxQueryExceptionSize();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "__CxxDetectRethrow", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe int __CxxDetectRethrow(void* exceptionPointers);
@@ -246,22 +271,22 @@ internal partial class Module1 {
     /// The bool parameters and results in these RakNet signatures are marshalled as one-byte U1
     /// values to match a native bool, rather than the four-byte default for bool.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("RakNet", EntryPoint = "ConstructBitStreamFromData", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe RakNet.BitStream* ConstructBitStream(RakNet.BitStream* stream, byte* data, uint lengthInBytes, [MarshalAs(UnmanagedType.U1)] bool copyData);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("RakNet", EntryPoint = "ConstructBitStream", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe RakNet.BitStream* ConstructBitStream(RakNet.BitStream* stream);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("RakNet", EntryPoint = "DestroyBitStream", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void DestroyBitStream(RakNet.BitStream* stream);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("RakNet", EntryPoint = "WriteBits", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void WriteBits(RakNet.BitStream* stream, byte* input, int numberOfBits, [MarshalAs(UnmanagedType.U1)] bool rightAlignedBits);
@@ -270,28 +295,28 @@ internal partial class Module1 {
     /// Fills output with numberOfBits bits taken from stream and returns its result as a one-byte
     /// bool. WriteNetworkId returns this result from its final read.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("RakNet", EntryPoint = "ReadBits", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     public static extern unsafe bool ReadBits(RakNet.BitStream* stream, byte* output, int numberOfBits, [MarshalAs(UnmanagedType.U1)] bool alignBitsToRight);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "atof", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe double atof(sbyte* text);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "puts", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe int puts(sbyte* text);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "wcstombs", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe uint wcstombs(sbyte* destination, char* source, uint count);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("RakNet", EntryPoint = "AssignNetworkId", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe NetworkID* AssignNetworkId(NetworkID* target, NetworkID* source);
@@ -300,36 +325,36 @@ internal partial class Module1 {
     /// Decides how many bits WriteNetworkId reads: when true, it reads two extra fields before the
     /// 16-bit one.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("RakNet", EntryPoint = "IsPeerToPeerMode", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     public static extern bool IsPeerToPeerMode();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("RakNet", EntryPoint = "NetworkIdEquals", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     public static extern unsafe bool NetworkIdEquals(NetworkID* left, NetworkID* right);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("RakNet", EntryPoint = "NetworkIdNotEquals", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     public static extern unsafe bool NetworkIdNotEquals(NetworkID* left, NetworkID* right);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("RakNet", EntryPoint = "NetworkIdCompare", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     public static extern unsafe bool NetworkIdCompare(NetworkID* left, NetworkID* right);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [DllImport("msvcrt", EntryPoint = "_CxxThrowException", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void _CxxThrowException(void* exceptionObject, _s__ThrowInfo* throwInfo);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("RakNet", EntryPoint = "GetStringCompressor", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe StringCompressor* GetStringCompressor();
@@ -339,69 +364,69 @@ internal partial class Module1 {
     /// maxCharsToWrite bounds how many characters are handled, and the same languageId must be used
     /// on both sides for a string to decode.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("RakNet", EntryPoint = "EncodeString", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void EncodeString(StringCompressor* compressor, sbyte* input, int maxCharsToWrite, RakNet.BitStream* output, int languageId);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("RakNet", EntryPoint = "DecodeString", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     public static extern unsafe bool DecodeString(StringCompressor* compressor, sbyte* output, int maxCharsToWrite, RakNet.BitStream* input, int languageId);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "__CxxUnregisterExceptionObject", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void __CxxUnregisterExceptionObject(void* exceptionObject, int result);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "cosh", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern double cosh(double value);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
+    [DllImport("kernel32", EntryPoint = "GetStdHandle", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* GetStdHandle(uint standardHandle);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "__CxxExceptionFilter", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe int __CxxExceptionFilter(void* exceptionPointers, void* type, int adjectives, void* buffer);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("RakNet", EntryPoint = "SystemAddressEquals", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     public static extern unsafe bool SystemAddressEquals(SystemAddress* left, SystemAddress* right);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "_invalid_parameter_noinfo", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern void _invalid_parameter_noinfo();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "sinh", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern double sinh(double value);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("RakNet", EntryPoint = "ConstructSocketDescriptor", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe SocketDescriptor* ConstructSocketDescriptor(SocketDescriptor* descriptor, ushort port, sbyte* hostAddress);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "atoi", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe int atoi(sbyte* text);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "__CxxRegisterExceptionObject", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe int __CxxRegisterExceptionObject(void* exceptionPointers, void* storage);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "gets", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe sbyte* gets(sbyte* buffer);
@@ -409,17 +434,17 @@ internal partial class Module1 {
     /// <summary>
     /// This pair backs MK_GetRakPeerInterface and MK_DestroyRakPeerInterface.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("RakNet", EntryPoint = "CreateRakPeer", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe RakPeerInterface* CreateRakPeer();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("RakNet", EntryPoint = "DestroyRakPeer", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void DestroyRakPeer(RakPeerInterface* peer);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "ceil", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern double ceil(double value);
@@ -429,7 +454,7 @@ internal partial class Module1 {
     /// zero mask only reads the word, which MK_DoubleSetFPUDoubleMode uses to capture the starting
     /// mode.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcrt", EntryPoint = "_controlfp", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern uint _controlfp(uint newValue, uint mask);
@@ -438,33 +463,33 @@ internal partial class Module1 {
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* AllocateArray(uint size);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("RakNet", EntryPoint = "ConstructException", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe std.exception* ConstructException(std.exception* target);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("RakNet", EntryPoint = "StringEquals", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     public static extern unsafe bool StringEquals(NativeBlock* left, sbyte* right);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("RakNet", EntryPoint = "StatisticsToString", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void StatisticsToString(RakNetStatistics* statistics, sbyte* buffer, int verbosityLevel);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("RakNet", EntryPoint = "ConstructNetworkIdManager", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe NetworkIDManager* ConstructNetworkIdManager(NetworkIDManager* manager);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("RakNet", EntryPoint = "DestroyNetworkIdManager", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void DestroyNetworkIdManager(NetworkIDManager* manager);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("RakNet", EntryPoint = "SetIsNetworkIdAuthority", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void SetIsNetworkIdAuthority(NetworkIDManager* manager, [MarshalAs(UnmanagedType.U1)] bool isAuthority);
@@ -472,27 +497,27 @@ internal partial class Module1 {
     /// <summary>
     /// Takes the NetworkID by value, unlike the pointer-based comparison entries above.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("RakNet", EntryPoint = "GetObjectFromId", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* GetObjectFromId(NetworkIDManager* manager, NetworkID networkId);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("RakNet", EntryPoint = "ConstructNetworkIdObject", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe NetworkIDObject* ConstructNetworkIdObject(NetworkIDObject* networkObject);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("RakNet", EntryPoint = "DestroyNetworkIdObject", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void DestroyNetworkIdObject(NetworkIDObject* networkObject);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("RakNet", EntryPoint = "SetNetworkIdManager", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void SetNetworkIdManager(NetworkIDObject* networkObject, NetworkIDManager* manager);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("RakNet", EntryPoint = "GetNetworkIdManager", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe NetworkIDManager* GetNetworkIdManager(NetworkIDObject* networkObject);
@@ -501,31 +526,130 @@ internal partial class Module1 {
     /// Fills the caller-supplied result and returns a NetworkID pointer, so result must point to
     /// writable NetworkID storage.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("RakNet", EntryPoint = "GetNetworkId", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe NetworkID* GetNetworkId(NetworkIDObject* networkObject, NetworkID* result);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("RakNet", EntryPoint = "SetNetworkId", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void SetNetworkId(NetworkIDObject* networkObject, NetworkID networkId);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("RakNet", EntryPoint = "SetParent", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void SetParent(NetworkIDObject* networkObject, void* parent);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("RakNet", EntryPoint = "GetParent", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     public static extern unsafe void* GetParent(NetworkIDObject* networkObject);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("RakNet", EntryPoint = "RequiresSetParent", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     public static extern unsafe bool RequiresSetParent(NetworkIDObject* networkObject);
+
+    /// <summary>
+    /// The peer's start-up, connection, receive, send and packet release, which jr, ki and
+    /// MK_SentPMessage call. Send goes to the one address given, or to every connection but that
+    /// one when broadcast is set.
+    /// </summary>
+    [DllImport("RakNet", EntryPoint = "Startup", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static extern unsafe bool Startup(RakPeerInterface* peer, ushort maxConnections, int threadSleepTimer, SocketDescriptor* socketDescriptors, uint socketDescriptorCount);
+
+    [DllImport("RakNet", EntryPoint = "Connect", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static extern unsafe bool Connect(RakPeerInterface* peer, sbyte* host, ushort remotePort, sbyte* passwordData, int passwordDataLength);
+
+    [DllImport("RakNet", EntryPoint = "Receive", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe Packet* Receive(RakPeerInterface* peer);
+
+    [DllImport("RakNet", EntryPoint = "Send", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static extern unsafe bool Send(RakPeerInterface* peer, RakNet.BitStream* bitStream, int priority, int reliability, sbyte orderingChannel, SystemAddress* systemAddress, [MarshalAs(UnmanagedType.U1)] bool broadcast);
+
+    [DllImport("RakNet", EntryPoint = "DeallocatePacket", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void DeallocatePacket(RakPeerInterface* peer, Packet* packet);
+
+    /// <summary>
+    /// C and C++ runtime routines that only the start-up and unload glue and the tree iterator
+    /// helpers call.
+    /// </summary>
+    [DllImport("msvcmrt", EntryPoint = "ha", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static extern bool ha();
+
+    [DllImport("msvcmrt", EntryPoint = "hb", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static extern bool hb();
+
+    [DllImport("msvcmrt", EntryPoint = "hd", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern void hd();
+
+    [DllImport("msvcmrt", EntryPoint = "hr", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void hr(b.LanguageSupport* languageSupport);
+
+    [DllImport("msvcmrt", EntryPoint = "hu", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern void hu();
+
+    [DllImport("msvcmrt", EntryPoint = "ii", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern void ii(object lockObject);
+
+    [DllImport("msvcmrt", EntryPoint = "ij", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern object ij();
+
+    [DllImport("msvcmrt", EntryPoint = "ik", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern void ik();
+
+    [DllImport("msvcmrt", EntryPoint = "_app_exit_callback", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern void _app_exit_callback();
+
+    [DllImport("msvcmrt", EntryPoint = "_exit_callback", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern void _exit_callback();
+
+    [DllImport("RakNet", EntryPoint = "mu", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void mu(StdMapAy.const_iterator* iterator);
+
+    [DllImport("RakNet", EntryPoint = "mv", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void mv(StdMapAy.const_iterator* iterator);
 
     /// <summary>
     /// Returns true in three cases, checked in order: __native_dllmain_reason is uint.MaxValue;
@@ -882,6 +1006,120 @@ internal partial class Module1 {
             } while (*end != 0);
         }
         return end - textCheck == 0;
+    }
+
+    /// <summary>
+    /// Message identifiers, the first byte of each packet's data. RakNet raises the first when the
+    /// server accepts the connection; the lobby server and this client exchange the others.
+    /// </summary>
+    internal const byte ID_CONNECTION_REQUEST_ACCEPTED = 2;
+    internal const byte ID_LOBBY_PLAYERS = 100;
+    internal const byte ID_LOBBY_PRIVATE_MESSAGE = 101;
+    internal const byte ID_LOBBY_LEAVE = 102;
+
+    /// <summary>
+    /// Longest text, terminator included, that EncodeString and DecodeString handle.
+    /// </summary>
+    internal const int MaxTextLength = 512;
+
+    /// <summary>
+    /// Builds the client in the 160-byte block: the peer at offset 16, the server's address at 24
+    /// once it accepts the connection, and at 32 a byte that is 1 while that connection is open.
+    /// The lobby server's "host:port" comes from the lobbyServer application setting. A new client
+    /// starts a new game, so endgame is cleared.
+    /// </summary>
+    internal static unsafe client* jr(client* thisclient) {
+        endgame = false;
+        RakPeerInterface* peer = MK_GetRakPeerInterface();
+        *(RakPeerInterface**)((byte*)thisclient + 16) = peer;
+        *(long*)((byte*)thisclient + 24) = 0;
+        *((byte*)thisclient + 32) = 0;
+        SocketDescriptor descriptor;
+        ConstructSocketDescriptor(&descriptor, 0, null);
+        Startup(peer, 1, 30, &descriptor, 1);
+        string[] server = ConfigurationManager.AppSettings["lobbyServer"].Split(':');
+        IntPtr host = Marshal.StringToHGlobalAnsi(server[0]);
+        Connect(peer, (sbyte*)host, ushort.Parse(server[1]), null, 0);
+        Marshal.FreeHGlobal(host);
+        return thisclient;
+    }
+
+    internal static unsafe void js(client* thisclient) {
+        MK_DestroyRakPeerInterface(thisclient);
+    }
+
+    /// <summary>
+    /// One loop step: handles every packet waiting, leaving in ClientBridge.messagearray the
+    /// private messages of this step as sender and text pairs. Then, while endgame is set and the
+    /// connection is open, tells the server that this client leaves and closes the connection.
+    /// </summary>
+    internal static unsafe void ki(client* thisclient) {
+        RakPeerInterface* peer = *(RakPeerInterface**)((byte*)thisclient + 16);
+        List<string> messages = new List<string>();
+        for (Packet* packet = Receive(peer); packet != null; packet = Receive(peer)) {
+            ReadPacket(thisclient, packet, messages);
+            DeallocatePacket(peer, packet);
+        }
+        ClientBridge.messagearray = messages.ToArray();
+        if (endgame && *((byte*)thisclient + 32) != 0) {
+            RakNet.BitStream stream;
+            ConstructBitStream(&stream);
+            byte id = ID_LOBBY_LEAVE;
+            WriteBits(&stream, &id, 8, true);
+            Send(peer, &stream, 1, 3, 0, (SystemAddress*)((byte*)thisclient + 24), false);
+            DestroyBitStream(&stream);
+            *((byte*)thisclient + 32) = 0;
+        }
+    }
+
+    /// <summary>
+    /// The player list replaces ClientBridge.playerTable (player index to name), so a player who
+    /// left is gone from it; a private message adds its sender's name and its text to messages.
+    /// </summary>
+    internal static unsafe void ReadPacket(client* thisclient, Packet* packet, List<string> messages) {
+        RakNet.BitStream stream;
+        ConstructBitStream(&stream, MK_PacketGetData(packet), (uint)((MK_PacketGetBitSize(packet) + 7) / 8), false);
+        sbyte* text = stackalloc sbyte[MaxTextLength];
+        byte id;
+        ushort index;
+        ReadBits(&stream, &id, 8, true);
+        if (id == ID_CONNECTION_REQUEST_ACCEPTED) {
+            *(SystemAddress*)((byte*)thisclient + 24) = *MK_PacketGetSystemAddress(packet);
+            *((byte*)thisclient + 32) = 1;
+        } else if (id == ID_LOBBY_PLAYERS) {
+            ushort count;
+            ReadBits(&stream, (byte*)&count, 16, true);
+            ClientBridge.playerTable.Clear();
+            for (int i = 0; i < count; i++) {
+                ReadBits(&stream, (byte*)&index, 16, true);
+                DecodeString(GetStringCompressor(), text, MaxTextLength, &stream, 0);
+                ClientBridge.playerTable[(int)index] = new string(text);
+            }
+        } else if (id == ID_LOBBY_PRIVATE_MESSAGE) {
+            ReadBits(&stream, (byte*)&index, 16, true);
+            DecodeString(GetStringCompressor(), text, MaxTextLength, &stream, 0);
+            messages.Add((string)ClientBridge.playerTable[(int)index]);
+            messages.Add(new string(text));
+        }
+        DestroyBitStream(&stream);
+    }
+
+    /// <summary>
+    /// Sends the text to the player with that index through the lobby server.
+    /// </summary>
+    internal static unsafe void MK_SentPMessage(client* thisclient, string message, int playerIndex) {
+        RakNet.BitStream stream;
+        ConstructBitStream(&stream);
+        byte id = ID_LOBBY_PRIVATE_MESSAGE;
+        ushort index = (ushort)playerIndex;
+        WriteBits(&stream, &id, 8, true);
+        WriteBits(&stream, (byte*)&index, 16, true);
+        IntPtr text = Marshal.StringToHGlobalAnsi(message);
+        EncodeString(GetStringCompressor(), (sbyte*)text, MaxTextLength, &stream, 0);
+        Marshal.FreeHGlobal(text);
+        RakPeerInterface* peer = *(RakPeerInterface**)((byte*)thisclient + 16);
+        Send(peer, &stream, 1, 3, 0, (SystemAddress*)((byte*)thisclient + 24), false);
+        DestroyBitStream(&stream);
     }
 
     /// <summary>

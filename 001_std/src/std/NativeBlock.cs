@@ -1,6 +1,7 @@
 /*
  * Declares a 28-byte sequential value type that is reached only through raw pointers, with two
- * static methods that pass those pointers unchanged to Module1.nj and Module1.nk.
+ * static methods that pass those pointers unchanged to Module1.ConstructString and
+ * Module1.DestroyString.
  */
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -18,13 +19,13 @@ namespace std
         [SpecialName]
         public unsafe static void CopyFrom(NativeBlock* destination, NativeBlock* source)
         {
-            Module1.nj(destination, source);
+            Module1.ConstructString(destination, source);
         }
 
         [SpecialName]
         public unsafe static void Release(NativeBlock* block)
         {
-            Module1.nk(block);
+            Module1.DestroyString(block);
         }
     }
 }
