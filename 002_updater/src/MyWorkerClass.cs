@@ -9,6 +9,7 @@ using System;
 using System.ComponentModel;
 using System.IO;
 using System.Diagnostics;
+using Crc32 = Force.Crc32.Crc32Algorithm;
 
 
 namespace updater
