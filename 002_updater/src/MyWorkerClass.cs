@@ -73,8 +73,8 @@ namespace updater
         }
         /// <summary>
         /// Returns false on any exception, such as a service failure, a malformed reply or an
-        /// unreadable file, and also when the range is empty; otherwise it returns the checkSumOk
-        /// value left by the last entry examined.
+        /// unreadable file, and also when the range is empty; otherwise it returns true only when
+        /// every entry in the range matched.
         /// </summary>
         public bool autoUpdateCheck()
         {
@@ -145,7 +145,9 @@ namespace updater
                             }
                             if (sFileCheckSum == sChk)
                             {
-                                checkSumOk = true;
+                                // A match keeps the result of the entries before it; the first
+                                // entry starts it.
+                                checkSumOk = x == j || checkSumOk;
                             }
                             else
                             {
