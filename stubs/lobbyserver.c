@@ -87,12 +87,12 @@ int main(int argc, char **argv)
         if (id == ID_NEW_INCOMING_CONNECTION && index < nameCount && !present[index]) {
             present[index] = true;
             addresses[index] = packet->systemAddress;
-            printf("join %u %s\n", index, names[index]);
             SendPlayers(peer, names);
+            printf("join %u %s\n", index, names[index]);
         } else if (id == ID_LOBBY_LEAVE && index < nameCount && present[index]) {
             present[index] = false;
-            printf("leave %u %s\n", index, names[index]);
             SendPlayers(peer, names);
+            printf("leave %u %s\n", index, names[index]);
         } else if (id == ID_LOBBY_PRIVATE_MESSAGE && index < nameCount && present[index]) {
             ForwardMessage(peer, index, &stream, names);
         }
