@@ -1018,6 +1018,12 @@ internal partial class Module1 {
     internal const byte ID_LOBBY_LEAVE = 102;
 
     /// <summary>
+    /// The priority and reliability this client sends with.
+    /// </summary>
+    internal const int HIGH_PRIORITY = 1;
+    internal const int RELIABLE_ORDERED = 3;
+
+    /// <summary>
     /// Longest text, terminator included, that EncodeString and DecodeString handle.
     /// </summary>
     internal const int MaxTextLength = 512;
@@ -1066,7 +1072,7 @@ internal partial class Module1 {
             ConstructBitStream(&stream);
             byte id = ID_LOBBY_LEAVE;
             WriteBits(&stream, &id, 8, true);
-            Send(peer, &stream, 1, 3, 0, (SystemAddress*)((byte*)thisclient + 24), false);
+            Send(peer, &stream, HIGH_PRIORITY, RELIABLE_ORDERED, 0, (SystemAddress*)((byte*)thisclient + 24), false);
             DestroyBitStream(&stream);
             *((byte*)thisclient + 32) = 0;
         }
@@ -1118,7 +1124,7 @@ internal partial class Module1 {
         EncodeString(GetStringCompressor(), (sbyte*)text, MaxTextLength, &stream, 0);
         Marshal.FreeHGlobal(text);
         RakPeerInterface* peer = *(RakPeerInterface**)((byte*)thisclient + 16);
-        Send(peer, &stream, 1, 3, 0, (SystemAddress*)((byte*)thisclient + 24), false);
+        Send(peer, &stream, HIGH_PRIORITY, RELIABLE_ORDERED, 0, (SystemAddress*)((byte*)thisclient + 24), false);
         DestroyBitStream(&stream);
     }
 
