@@ -1072,7 +1072,7 @@ internal partial class Module1 {
             ConstructBitStream(&stream);
             byte id = ID_LOBBY_LEAVE;
             WriteBits(&stream, &id, 8, true);
-            Send(peer, &stream, HIGH_PRIORITY, RELIABLE_ORDERED, 0, (SystemAddress*)((byte*)thisclient + 24), false);
+            SendToServer(thisclient, &stream);
             DestroyBitStream(&stream);
             *((byte*)thisclient + 32) = 0;
         }
@@ -1123,9 +1123,16 @@ internal partial class Module1 {
         IntPtr text = Marshal.StringToHGlobalAnsi(message);
         EncodeString(GetStringCompressor(), (sbyte*)text, MaxTextLength, &stream, 0);
         Marshal.FreeHGlobal(text);
-        RakPeerInterface* peer = *(RakPeerInterface**)((byte*)thisclient + 16);
-        Send(peer, &stream, HIGH_PRIORITY, RELIABLE_ORDERED, 0, (SystemAddress*)((byte*)thisclient + 24), false);
+        SendToServer(thisclient, &stream);
         DestroyBitStream(&stream);
+    }
+
+    /// <summary>
+    /// Sends the stream through the client's peer to the server's address that the client keeps.
+    /// </summary>
+    internal static unsafe void SendToServer(client* thisclient, RakNet.BitStream* stream) {
+        RakPeerInterface* peer = *(RakPeerInterface**)((byte*)thisclient + 16);
+        Send(peer, stream, HIGH_PRIORITY, RELIABLE_ORDERED, 0, (SystemAddress*)((byte*)thisclient + 24), false);
     }
 
     /// <summary>
