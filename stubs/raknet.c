@@ -126,8 +126,9 @@ bool Send(RakPeer *peer, const BitStream *stream, int priority, int reliability,
     if (!broadcast)
         return address->binaryAddress != 0 && SendTo(peer, address, stream->data, length);
     bool sent = true;
+    int excluded = FindRemote(peer, address, false);
     for (int i = 0; i < peer->remoteCount; i++)
-        if (FindRemote(peer, address, false) != i)
+        if (i != excluded)
             sent = SendTo(peer, &peer->remotes[i], stream->data, length) && sent;
     return sent;
 }
