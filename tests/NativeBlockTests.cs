@@ -8,12 +8,12 @@ public class NativeBlockTests
     public unsafe void NativeBlockCopyFromCopiesTheCharacters()
     {
         std.NativeBlock source, copy;
-        IntPtr text = Marshal.StringToHGlobalAnsi("Mad Cat");
+        IntPtr text = Marshal.StringToHGlobalAnsi("hello world");
         Module1.ConstructString(&source, (sbyte*)text);
         Marshal.FreeHGlobal(text);
         std.NativeBlock.CopyFrom(&copy, &source);
         std.NativeBlock.Release(&source);
-        Assert.Equal("Mad Cat", new string(Module1.GetStringChars(&copy)));
+        Assert.Equal("hello world", new string(Module1.GetStringChars(&copy)));
         std.NativeBlock.Release(&copy);
     }
 }

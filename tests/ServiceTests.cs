@@ -7,7 +7,7 @@ using Xunit;
 public class ServiceTests : IDisposable
 {
     readonly StandIn service = StandIn.Service(
-        "getgamepath\t12\tgames/mw4",
+        "getgamepath\t12\tgames/game1",
         "getchecksumfiles\t12\t4.1\t9,1",
         "getlobbies\t3\t5",
         "checkversion\t4.1\t12\tcurrent");
@@ -29,7 +29,7 @@ public class ServiceTests : IDisposable
     {
         using (gameServiceKeep client = new gameServiceKeep())
         {
-            Assert.Equal("games/mw4", client.getgamepath("12"));
+            Assert.Equal("games/game1", client.getgamepath("12"));
         }
     }
 

@@ -17,9 +17,9 @@ public class UpdateCheckTests : IDisposable
 
     public UpdateCheckTests()
     {
-        Directory.CreateDirectory(Path.Combine(games, "mw4", "data"));
-        File.WriteAllText(Path.Combine(games, "mw4", "data", "a.txt"), "hello");
-        File.WriteAllText(Path.Combine(games, "mw4", "b.txt"), "hello");
+        Directory.CreateDirectory(Path.Combine(games, "game1", "data"));
+        File.WriteAllText(Path.Combine(games, "game1", "data", "a.txt"), "hello");
+        File.WriteAllText(Path.Combine(games, "game1", "b.txt"), "hello");
     }
 
     public void Dispose()
@@ -32,7 +32,7 @@ public class UpdateCheckTests : IDisposable
     {
         service = StandIn.Service(replies);
         updater.Properties.Settings.Default["MW4Loader_gameservice_mtfreewsdl"] = service.Url;
-        return Task.Run(() => new MyWorkerClass2(new WorkInfo2(12, "4.1", games, "mw4"), new BackgroundWorker()).autoUpdateCheck());
+        return Task.Run(() => new MyWorkerClass2(new WorkInfo2(12, "4.1", games, "game1"), new BackgroundWorker()).autoUpdateCheck());
     }
 
     /// <summary>
@@ -64,7 +64,7 @@ public class UpdateCheckTests : IDisposable
     public async Task AnUnreachableServiceOrAnEmptyRangeFails()
     {
         updater.Properties.Settings.Default["MW4Loader_gameservice_mtfreewsdl"] = "http://127.0.0.1:" + StandIn.FreePort() + "/service";
-        Assert.False(new MyWorkerClass2(new WorkInfo2(12, "4.1", games, "mw4"), new BackgroundWorker()).autoUpdateCheck());
+        Assert.False(new MyWorkerClass2(new WorkInfo2(12, "4.1", games, "game1"), new BackgroundWorker()).autoUpdateCheck());
         Assert.False(await Check("getchecksumfiles\t12\t4.1\t1,2"));
     }
 
