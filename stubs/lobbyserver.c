@@ -34,7 +34,7 @@ static void SendPlayers(RakPeer *peer, char **names)
         }
     for (int i = 0; i < MAX_PLAYERS; i++)
         if (present[i])
-            Send(peer, &stream, 1, 3, 0, &addresses[i], false);
+            Send(peer, &stream, HIGH_PRIORITY, RELIABLE_ORDERED, 0, &addresses[i], false);
     DestroyBitStream(&stream);
 }
 
@@ -51,7 +51,7 @@ static void ForwardMessage(RakPeer *peer, uint16_t sender, BitStream *input, cha
     WriteBits(&output, &id, 8, true);
     WriteBits(&output, (unsigned char *)&sender, 16, true);
     EncodeString(GetStringCompressor(), text, MAX_TEXT, &output, 0);
-    Send(peer, &output, 1, 3, 0, &addresses[target], false);
+    Send(peer, &output, HIGH_PRIORITY, RELIABLE_ORDERED, 0, &addresses[target], false);
     DestroyBitStream(&output);
     printf("message %s -> %s: %s\n", names[sender], names[target], text);
 }

@@ -20,6 +20,9 @@ enum {
     ID_LOBBY_LEAVE = 102
 };
 
+/* The priority and reliability the lobby client and server send with. */
+enum { HIGH_PRIORITY = 1, RELIABLE_ORDERED = 3 };
+
 typedef struct {
     uint32_t binaryAddress; /* network byte order */
     uint16_t port;          /* host byte order */
