@@ -32,7 +32,12 @@ public class UpdateCheckTests : IDisposable
     {
         service = StandIn.Service(replies);
         updater.Properties.Settings.Default["MW4Loader_gameservice_mtfreewsdl"] = service.Url;
-        return Task.Run(() => new MyWorkerClass2(new WorkInfo2(12, "4.1", games, "game1"), new BackgroundWorker()).autoUpdateCheck());
+        return Task.Run(() => RunCheck());
+    }
+
+    bool RunCheck()
+    {
+        return new MyWorkerClass2(new WorkInfo2(12, "4.1", games, "game1"), new BackgroundWorker()).autoUpdateCheck();
     }
 
     /// <summary>
@@ -64,7 +69,7 @@ public class UpdateCheckTests : IDisposable
     public async Task AnUnreachableServiceOrAnEmptyRangeFails()
     {
         updater.Properties.Settings.Default["MW4Loader_gameservice_mtfreewsdl"] = "http://127.0.0.1:" + StandIn.FreePort() + "/service";
-        Assert.False(new MyWorkerClass2(new WorkInfo2(12, "4.1", games, "game1"), new BackgroundWorker()).autoUpdateCheck());
+        Assert.False(RunCheck());
         Assert.False(await Check("getchecksumfiles\t12\t4.1\t1,2"));
     }
 
