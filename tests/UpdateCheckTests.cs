@@ -1,9 +1,11 @@
 using System;
 using System.ComponentModel;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using Force.Crc32;
 using updater;
 using Xunit;
 
@@ -63,6 +65,28 @@ public class UpdateCheckTests : IDisposable
         Assert.True(await Check("getchecksumfiles\t12\t4.1\t2,1",
             "getchecksumfile\t12\t1\tdata/a.txt," + HelloChecksum,
             "getchecksumfile\t12\t2\tb.txt," + HelloChecksum));
+    }
+
+    [Fact]
+    public async Task AReadOnlyRunningProgramIsOnlyRead()
+    {
+        // Root may open a read-only file for writing, but no one may write to a running program.
+        string program = Path.Combine(games, "game1", "game");
+        File.Copy("/bin/sleep", program);
+        File.SetAttributes(program, FileAttributes.ReadOnly);
+        using (Process running = Process.Start(new ProcessStartInfo(program, "30") { UseShellExecute = false }))
+        {
+            try
+            {
+                Assert.True(await Check("getchecksumfiles\t12\t4.1\t1,1",
+                    "getchecksumfile\t12\t1\tgame," + Crc32Algorithm.Compute(File.ReadAllBytes(program)).ToString("x8")));
+            }
+            finally
+            {
+                running.Kill();
+                running.WaitForExit();
+            }
+        }
     }
 
     [Fact]

@@ -129,10 +129,10 @@ namespace updater
 
                         if (folderEx)
                         {
-                            // File.Open with only a mode asks for read-write access with no
-                            // sharing, so a file held open by another process throws and the check
-                            // returns false.
-                            using (FileStream fileCheck = File.Open(path, FileMode.Open))
+                            // The file is opened for reading only, so a read-only file is checked
+                            // too; with no sharing, a file held open by another process throws and
+                            // the check returns false.
+                            using (FileStream fileCheck = File.Open(path, FileMode.Open, FileAccess.Read))
                             {
 
                                 // Each hash byte becomes two lowercase hex digits, so bytes 1A 2B
