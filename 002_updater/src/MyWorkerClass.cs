@@ -34,7 +34,9 @@ namespace updater
         public bool FileCopy()
         {
             // An existing destination is deleted first, and the copy may also overwrite, so either
-            // step alone would replace it.
+            // step alone would replace it. The source is opened before that, so a missing or locked
+            // source throws while the destination is still there.
+            File.OpenRead(sourceFile).Dispose();
             if (File.Exists(destFile))
             {File.Delete(destFile);}
             File.Copy(sourceFile, destFile,true);
