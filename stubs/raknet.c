@@ -1,5 +1,5 @@
 /*
- * Stand-in for RakNet and the C++ library members that 001_std's Module1 linked (a host library,
+ * Stand-in for RakNet and the C++ library members that std's Module1 linked (a host library,
  * not rebuilt here). A peer is a non-blocking UDP socket on 127.0.0.1 with a list of the addresses
  * it talks to; a packet's systemIndex is the place of its sender in that list. A connection request
  * is answered by the peer itself, which raises ID_NEW_INCOMING_CONNECTION on its side. Bit streams

@@ -1,5 +1,5 @@
 /*
- * Stand-in for RakNet and the C++ library members that 001_std's Module1 linked (a host library,
+ * Stand-in for RakNet and the C++ library members that std's Module1 linked (a host library,
  * not rebuilt here): the types and functions that Module1, std.NativeBlock and the lobby server
  * stand-in call, and nothing else. Peers talk UDP on 127.0.0.1.
  */
