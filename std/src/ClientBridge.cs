@@ -20,13 +20,13 @@ public class ClientBridge : IDisposable
         client* ptr = (client*)Module1.@new(160u);
         bool flag = false;
         client* ptr2;
-        // If Module1.jr throws, flag stays false and the finally block frees the raw block so it
-        // is not leaked; on success the pointer passes to thisclient.
+        // If Module1.ConstructClient throws, flag stays false and the finally block frees the raw
+        // block so it is not leaked; on success the pointer passes to thisclient.
         try
         {
             if (ptr != null)
             {
-                ptr2 = Module1.jr(ptr);
+                ptr2 = Module1.ConstructClient(ptr);
                 flag = true;
             }
             else
@@ -50,7 +50,7 @@ public class ClientBridge : IDisposable
         client* ptr = this.thisclient;
         if (ptr != null)
         {
-            Module1.js(ptr);
+            Module1.DestroyClient(ptr);
             Module1.delete(ptr);
         }
         // Clearing the pointer makes a second release or Dispose skip the native teardown.
@@ -59,7 +59,7 @@ public class ClientBridge : IDisposable
 
     public unsafe void MMK_Loop()
     {
-        Module1.ki(this.thisclient);
+        Module1.ClientLoop(this.thisclient);
     }
 
     public unsafe void MMK_SentPMessage(string message, string playerId)
@@ -85,7 +85,7 @@ public class ClientBridge : IDisposable
             client* ptr = this.thisclient;
             if (ptr != null)
             {
-                Module1.js(ptr);
+                Module1.DestroyClient(ptr);
                 Module1.delete(ptr);
             }
             this.thisclient = null;

@@ -89,8 +89,8 @@ internal partial class Module1 {
     internal static int lockDepth;
 
     /// <summary>
-    /// Set by ClientBridge.MMK_EndGame and cleared by jr: while it is set, each loop step in ki
-    /// tells the lobby server that its client leaves.
+    /// Set by ClientBridge.MMK_EndGame and cleared by ConstructClient: while it is set, each loop
+    /// step in ClientLoop tells the lobby server that its client leaves.
     /// </summary>
     internal static bool endgame;
 
@@ -553,9 +553,9 @@ internal partial class Module1 {
     public static extern unsafe bool RequiresSetParent(NetworkIDObject* networkObject);
 
     /// <summary>
-    /// The peer's start-up, connection, receive, send and packet release, which jr, ki and
-    /// MK_SentPMessage call. Send goes to the one address given, or to every connection but that
-    /// one when broadcast is set.
+    /// The peer's start-up, connection, receive, send and packet release, which ConstructClient,
+    /// ClientLoop and MK_SentPMessage call. Send goes to the one address given, or to every
+    /// connection but that one when broadcast is set.
     /// </summary>
     [DllImport("RakNet", EntryPoint = "Startup", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1034,7 +1034,7 @@ internal partial class Module1 {
     /// The lobby server's "host:port" comes from the lobbyServer application setting. A new client
     /// starts a new game, so endgame is cleared.
     /// </summary>
-    internal static unsafe client* jr(client* thisclient) {
+    internal static unsafe client* ConstructClient(client* thisclient) {
         endgame = false;
         RakPeerInterface* peer = MK_GetRakPeerInterface();
         *(RakPeerInterface**)((byte*)thisclient + 16) = peer;
@@ -1050,7 +1050,7 @@ internal partial class Module1 {
         return thisclient;
     }
 
-    internal static unsafe void js(client* thisclient) {
+    internal static unsafe void DestroyClient(client* thisclient) {
         MK_DestroyRakPeerInterface(thisclient);
     }
 
@@ -1059,7 +1059,7 @@ internal partial class Module1 {
     /// private messages of this step as sender and text pairs. Then, while endgame is set and the
     /// connection is open, tells the server that this client leaves and closes the connection.
     /// </summary>
-    internal static unsafe void ki(client* thisclient) {
+    internal static unsafe void ClientLoop(client* thisclient) {
         RakPeerInterface* peer = *(RakPeerInterface**)((byte*)thisclient + 16);
         List<string> messages = new List<string>();
         for (Packet* packet = Receive(peer); packet != null; packet = Receive(peer)) {
@@ -1136,17 +1136,17 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Forwards the client unchanged to ki.
+    /// Forwards the client unchanged to ClientLoop.
     /// </summary>
     internal static unsafe void MK_Loop(client* thisclient) {
-        ki(thisclient);
+        ClientLoop(thisclient);
     }
 
     internal static unsafe client* MK_GetClientInterface() {
         client* memory = (client*)@new(160u);
         bool constructed = false;
         try {
-            client* result = memory != null ? jr(memory) : null;
+            client* result = memory != null ? ConstructClient(memory) : null;
             constructed = true;
             return result;
         } finally {
