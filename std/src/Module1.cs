@@ -3,11 +3,11 @@
  * start-up and exit helpers, C++ string and exception routines, and RakNet peer, bit stream,
  * network ID and string compressor functions. It also keeps a GCHandle-backed message cookie and a
  * counted lock used while the native module loads and unloads. Loading runs through
- * LoadNativeModule, which raises cr before calling hr and, on failure, undoes that count through
- * HandleUnloadException before rethrowing with the message last stored in the cookie. Unload runs
- * through OnAppDomainUnload, which acts once while appExitEnabled is set. The MK_ helpers and tree
- * helpers read native packets, addresses, clients, iterators and tree nodes at fixed byte offsets,
- * so each offset must match the layout of the memory passed in.
+ * LoadNativeModule, which raises moduleCount before calling InitializeNativeModule and, on failure,
+ * undoes that count through HandleUnloadException before rethrowing with the message last stored
+ * in the cookie. Unload runs through OnAppDomainUnload, which acts once while appExitEnabled is
+ * set. The MK_ helpers and tree helpers read native packets, addresses, clients, iterators and tree
+ * nodes at fixed byte offsets, so each offset must match the layout of the memory passed in.
  */
 using System;
 using System.Runtime.CompilerServices;
@@ -82,8 +82,8 @@ internal partial class Module1 {
 
     /// <summary>
     /// Nesting count. EnsureLockObject adds one per call, and ReleaseLockDepth subtracts one and
-    /// calls ik on reaching 0. Example: two InitLockAndCheck calls give 2, and only the second
-    /// ReleaseLockDepth calls ik.
+    /// calls ReleaseLockObject on reaching 0. Example: two InitLockAndCheck calls give 2, and only
+    /// the second ReleaseLockDepth calls ReleaseLockObject.
     /// </summary>
     [global::System.Runtime.CompilerServices.FixedAddressValueType]
     internal static int lockDepth;
@@ -94,13 +94,13 @@ internal partial class Module1 {
     /// </summary>
     internal static bool endgame;
 
-    internal static int cr;
+    internal static int moduleCount;
     internal static bool co;
     internal static bool cq;
     internal static bool cu;
-    internal static uint cy;
-    internal static unsafe delegate*<void>* cz;
-    internal static unsafe delegate*<void>* da;
+    internal static uint __exit_list_size_m;
+    internal static unsafe delegate*<void>* __onexitbegin_m;
+    internal static unsafe delegate*<void>* __onexitend_m;
     internal static uint _TheOrginalFPUMode;
     internal static uint __native_dllmain_reason;
     internal static uint __native_vcclrit_reason;
@@ -601,35 +601,35 @@ internal partial class Module1 {
     [return: MarshalAs(UnmanagedType.U1)]
     public static extern bool hb();
 
-    [DllImport("msvcmrt", EntryPoint = "hd", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcmrt", EntryPoint = "InitializeDefaultAppDomain", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern void hd();
+    public static extern void InitializeDefaultAppDomain();
 
-    [DllImport("msvcmrt", EntryPoint = "hr", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcmrt", EntryPoint = "InitializeNativeModule", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void hr(b.LanguageSupport* languageSupport);
+    public static extern unsafe void InitializeNativeModule(b.LanguageSupport* languageSupport);
 
-    [DllImport("msvcmrt", EntryPoint = "hu", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcmrt", EntryPoint = "UninitializeNativeModule", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern void hu();
+    public static extern void UninitializeNativeModule();
 
-    [DllImport("msvcmrt", EntryPoint = "ii", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcmrt", EntryPoint = "SetLockObject", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern void ii(object lockObject);
+    public static extern void SetLockObject(object lockObject);
 
-    [DllImport("msvcmrt", EntryPoint = "ij", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcmrt", EntryPoint = "GetLockObject", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern object ij();
+    public static extern object GetLockObject();
 
-    [DllImport("msvcmrt", EntryPoint = "ik", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [DllImport("msvcmrt", EntryPoint = "ReleaseLockObject", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern void ik();
+    public static extern void ReleaseLockObject();
 
     [DllImport("msvcmrt", EntryPoint = "_app_exit_callback", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -641,15 +641,15 @@ internal partial class Module1 {
     [SuppressUnmanagedCodeSecurity]
     public static extern void _exit_callback();
 
-    [DllImport("RakNet", EntryPoint = "mu", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("RakNet", EntryPoint = "ConstIteratorDecrement", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void mu(StdMapAy.const_iterator* iterator);
+    public static extern unsafe void ConstIteratorDecrement(StdMapAy.const_iterator* iterator);
 
-    [DllImport("RakNet", EntryPoint = "mv", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
+    [DllImport("RakNet", EntryPoint = "ConstIteratorIncrement", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void mv(StdMapAy.const_iterator* iterator);
+    public static extern unsafe void ConstIteratorIncrement(StdMapAy.const_iterator* iterator);
 
     /// <summary>
     /// Returns true in three cases, checked in order: __native_dllmain_reason is uint.MaxValue;
@@ -719,13 +719,13 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Stores the failure text in the cookie's GCHandle before calling hd, so a later
-    /// GetGCHandleTarget on the same cookie reads this message. The cookie must already hold a
-    /// handle from AllocGCHandle.
+    /// Stores the failure text in the cookie's GCHandle before calling InitializeDefaultAppDomain,
+    /// so a later GetGCHandleTarget on the same cookie reads this message. The cookie must already
+    /// hold a handle from AllocGCHandle.
     /// </summary>
     internal static unsafe void ReportAppDomainInitFailure(b.LanguageSupport* languageSupport) {
         SetGCHandleTarget((NativeCookie*)languageSupport, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-        hd();
+        InitializeDefaultAppDomain();
     }
 
     /// <summary>
@@ -774,13 +774,14 @@ internal partial class Module1 {
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     internal static void OnAppDomainUnload(object source, EventArgs arguments) {
         if (appExitEnabled != 0 && Interlocked.Exchange(ref appExitGuard, 1) == 0) {
-            // cr is decremented before the callback, and only the caller whose decrement reached 0
-            // calls hu. Example: cr 2 becomes 1 and hu is skipped; cr 1 becomes 0 and hu runs
-            // after the callback.
-            bool lastModule = Interlocked.Decrement(ref cr) == 0;
+            // moduleCount is decremented before the callback, and only the caller whose decrement
+            // reached 0 calls UninitializeNativeModule. Example: moduleCount 2 becomes 1 and
+            // UninitializeNativeModule is skipped; moduleCount 1 becomes 0 and it runs after the
+            // callback.
+            bool lastModule = Interlocked.Decrement(ref moduleCount) == 0;
             _app_exit_callback();
             if (lastModule) {
-                hu();
+                UninitializeNativeModule();
             }
         }
     }
@@ -789,10 +790,10 @@ internal partial class Module1 {
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe void HandleUnloadException(b.LanguageSupport* languageSupport, Exception innerException) {
         try {
-            bool lastModule = Interlocked.Decrement(ref cr) == 0;
+            bool lastModule = Interlocked.Decrement(ref moduleCount) == 0;
             InvokeAppExitCallback();
             if (lastModule) {
-                hu();
+                UninitializeNativeModule();
             }
         } catch (Exception exception) {
             ThrowNestedModuleLoadException(innerException, exception);
@@ -811,10 +812,10 @@ internal partial class Module1 {
             RuntimeHelpers.PrepareConstrainedRegions();
             try {
             } finally {
-                Interlocked.Increment(ref cr);
+                Interlocked.Increment(ref moduleCount);
                 counted = true;
             }
-            hr(languageSupport);
+            InitializeNativeModule(languageSupport);
         } catch (Exception exception) {
             if (counted) {
                 HandleUnloadException(languageSupport, exception);
@@ -883,7 +884,7 @@ internal partial class Module1 {
     [System.Diagnostics.DebuggerStepThrough]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool HasLockObject() {
-        return ij() != null;
+        return GetLockObject() != null;
     }
 
     [System.Diagnostics.DebuggerStepThrough]
@@ -891,7 +892,7 @@ internal partial class Module1 {
         if (!HasLockObject()) {
             object lockObject = new object();
             gcHandleValue = null;
-            ii(lockObject);
+            SetLockObject(lockObject);
             lockDepth = 0;
         }
         lockDepth = lockDepth + 1;
@@ -902,7 +903,7 @@ internal partial class Module1 {
     internal static bool TryEnterLock() {
         bool entered = false;
         if (HasLockObject()) {
-            Monitor.Enter(ij());
+            Monitor.Enter(GetLockObject());
             entered = true;
         }
         return entered;
@@ -913,7 +914,7 @@ internal partial class Module1 {
     internal static bool TryExitLock() {
         bool exited = false;
         if (HasLockObject()) {
-            Monitor.Exit(ij());
+            Monitor.Exit(GetLockObject());
             exited = true;
         }
         return exited;
@@ -930,7 +931,7 @@ internal partial class Module1 {
     internal static void ReleaseLockDepth() {
         lockDepth = lockDepth - 1;
         if (lockDepth == 0) {
-            ik();
+            ReleaseLockObject();
         }
     }
 
@@ -939,9 +940,9 @@ internal partial class Module1 {
         int result = 0;
         if (InitLockAndCheck()) {
             IntPtr memory = Marshal.AllocHGlobal(128);
-            cz = (delegate*<void>*)_encode_pointer(memory.ToPointer());
-            da = cz;
-            cy = 32u;
+            __onexitbegin_m = (delegate*<void>*)_encode_pointer(memory.ToPointer());
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size_m = 32u;
             result = 1;
         }
         return result;
@@ -1407,16 +1408,16 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Passes the iterator to mv and returns the same pointer so calls can be chained;
-    /// DecrementConstIterator does the same with mu.
+    /// Passes the iterator to ConstIteratorIncrement and returns the same pointer so calls can be
+    /// chained; DecrementConstIterator does the same with ConstIteratorDecrement.
     /// </summary>
     internal static unsafe StdMapAy.const_iterator* IncrementConstIterator(StdMapAy.const_iterator* iterator) {
-        mv(iterator);
+        ConstIteratorIncrement(iterator);
         return iterator;
     }
 
     internal static unsafe StdMapAy.const_iterator* DecrementConstIterator(StdMapAy.const_iterator* iterator) {
-        mu(iterator);
+        ConstIteratorDecrement(iterator);
         return iterator;
     }
 
