@@ -895,7 +895,7 @@ internal partial class Module1 {
             SetLockObject(lockObject);
             lockDepth = 0;
         }
-        lockDepth = lockDepth + 1;
+        lockDepth++;
     }
 
     [System.Diagnostics.DebuggerStepThrough]
@@ -929,7 +929,7 @@ internal partial class Module1 {
 
     [System.Diagnostics.DebuggerStepThrough]
     internal static void ReleaseLockDepth() {
-        lockDepth = lockDepth - 1;
+        lockDepth--;
         if (lockDepth == 0) {
             ReleaseLockObject();
         }
@@ -1152,7 +1152,7 @@ internal partial class Module1 {
             return result;
         } finally {
             if (!constructed) {
-                delete((void*)memory);
+                delete(memory);
             }
         }
     }
@@ -1389,7 +1389,7 @@ internal partial class Module1 {
     /// Deletes the single node; allocator and count are ignored.
     /// </summary>
     internal static unsafe void ReleaseMapNode(StdAllocO* allocator, std.bj._Node* _Ptr, uint count) {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     /// <summary>
@@ -1404,7 +1404,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void ReleaseTreeNodeK(StdAllocP* allocator, std.bk._Node* _Ptr, uint count) {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     /// <summary>
@@ -1441,7 +1441,7 @@ internal partial class Module1 {
             do {
                 FreeMapTree(map, *(std.bj._Node**)((byte*)node + 8));
                 node = *(std.bj._Node**)node;
-                delete((void*)_Rootnode);
+                delete(_Rootnode);
                 _Rootnode = node;
             } while (*((sbyte*)node + 29) == 0);
         }
@@ -1457,7 +1457,7 @@ internal partial class Module1 {
             do {
                 FreeTreeK(map, *(std.bk._Node**)((byte*)node + 8));
                 node = *(std.bk._Node**)node;
-                delete((void*)_Rootnode);
+                delete(_Rootnode);
                 _Rootnode = node;
             } while (*((sbyte*)node + 29) == 0);
         }

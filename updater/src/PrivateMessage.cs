@@ -160,7 +160,7 @@ namespace updater
             String newString = "";
             
             
-                DateTime dt2 = (netStr.AddSeconds((double)2));
+                DateTime dt2 = netStr.AddSeconds(2);
 
                 if (message != "")
                 {
@@ -292,11 +292,9 @@ namespace updater
         /// </summary>
         private void ScrollTextBoxEnd(TextBox tb, string text)
         {
-            const int WM_VSCROLL = 277;
-            IntPtr p = new IntPtr(7);
-            IntPtr p2 = new IntPtr(0);
+            const uint WM_VSCROLL = 277;
             tb.Text = text;
-            SendMessage(tb.Handle, (uint)WM_VSCROLL, p, p2);
+            SendMessage(tb.Handle, WM_VSCROLL, new IntPtr(7), IntPtr.Zero);
             tb.Refresh();
         }
 
