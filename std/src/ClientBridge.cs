@@ -17,32 +17,32 @@ public class ClientBridge : IDisposable
 
     public unsafe ClientBridge()
     {
-        client* ptr = (client*)Module1.@new(160u);
-        bool flag = false;
-        client* ptr2;
-        // If Module1.ConstructClient throws, flag stays false and the finally block frees the raw
-        // block so it is not leaked; on success the pointer passes to thisclient.
+        client* memory = (client*)Module1.@new(160u);
+        bool constructed = false;
+        client* result;
+        // If Module1.ConstructClient throws, constructed stays false and the finally block frees the
+        // raw block so it is not leaked; on success the pointer passes to thisclient.
         try
         {
-            if (ptr != null)
+            if (memory != null)
             {
-                ptr2 = Module1.ConstructClient(ptr);
-                flag = true;
+                result = Module1.ConstructClient(memory);
+                constructed = true;
             }
             else
             {
-                ptr2 = null;
-                flag = true;
+                result = null;
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag && ptr != null)
+            if (!constructed && memory != null)
             {
-                Module1.delete(ptr);
+                Module1.delete(memory);
             }
         }
-        this.thisclient = ptr2;
+        this.thisclient = result;
     }
 
     private unsafe void ReleaseClient()
