@@ -33,7 +33,7 @@ internal partial class Module1 {
     /// Set back to Uninitialized by ResetUnloadProgress.
     /// </summary>
     [global::System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static b.Progress.State unloadProgress;
+    internal static CrtImplementationDetails.Progress.State unloadProgress;
 
     /// <summary>
     /// Cleared to false by ResetStartupPending.
@@ -42,7 +42,7 @@ internal partial class Module1 {
     internal static bool startupPending;
 
     [global::System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static b.Progress.State loadProgress;
+    internal static CrtImplementationDetails.Progress.State loadProgress;
 
     /// <summary>
     /// Must be nonzero for OnAppDomainUnload to act at all; ResetExitEnabled sets it to 0.
@@ -51,10 +51,10 @@ internal partial class Module1 {
     internal static int appExitEnabled;
 
     [global::System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static b.Progress.State registrationProgress;
+    internal static CrtImplementationDetails.Progress.State registrationProgress;
 
     [global::System.Runtime.CompilerServices.FixedAddressValueType]
-    internal static b.Progress.State exitProgress;
+    internal static CrtImplementationDetails.Progress.State exitProgress;
 
     /// <summary>
     /// Capacity of the app-domain exit list. _initatexit_app_domain sets it to 32 when it allocates
@@ -609,7 +609,7 @@ internal partial class Module1 {
     [DllImport("msvcmrt", EntryPoint = "InitializeNativeModule", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void InitializeNativeModule(b.LanguageSupport* languageSupport);
+    public static extern unsafe void InitializeNativeModule(CrtImplementationDetails.LanguageSupport* languageSupport);
 
     [DllImport("msvcmrt", EntryPoint = "UninitializeNativeModule", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
@@ -703,19 +703,19 @@ internal partial class Module1 {
     }
 
     internal static void ResetRegistrationProgress() {
-        registrationProgress = b.Progress.State.Uninitialized;
+        registrationProgress = CrtImplementationDetails.Progress.State.Uninitialized;
     }
 
     internal static void ResetLoadProgress() {
-        loadProgress = b.Progress.State.Uninitialized;
+        loadProgress = CrtImplementationDetails.Progress.State.Uninitialized;
     }
 
     internal static void ResetExitProgress() {
-        exitProgress = b.Progress.State.Uninitialized;
+        exitProgress = CrtImplementationDetails.Progress.State.Uninitialized;
     }
 
     internal static void ResetUnloadProgress() {
-        unloadProgress = b.Progress.State.Uninitialized;
+        unloadProgress = CrtImplementationDetails.Progress.State.Uninitialized;
     }
 
     /// <summary>
@@ -723,7 +723,7 @@ internal partial class Module1 {
     /// so a later GetGCHandleTarget on the same cookie reads this message. The cookie must already
     /// hold a handle from AllocGCHandle.
     /// </summary>
-    internal static unsafe void ReportAppDomainInitFailure(b.LanguageSupport* languageSupport) {
+    internal static unsafe void ReportAppDomainInitFailure(CrtImplementationDetails.LanguageSupport* languageSupport) {
         SetGCHandleTarget((NativeCookie*)languageSupport, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         InitializeDefaultAppDomain();
     }
@@ -734,7 +734,7 @@ internal partial class Module1 {
     /// module unload.
     /// </summary>
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void RegisterUnloadEvents(b.LanguageSupport* languageSupport) {
+    internal static unsafe void RegisterUnloadEvents(CrtImplementationDetails.LanguageSupport* languageSupport) {
         SetGCHandleTarget((NativeCookie*)languageSupport, "The C++ module failed to load during registration for the unload events.\n");
         RegisterModuleUninitializer(new EventHandler(OnAppDomainUnload));
     }
@@ -788,7 +788,7 @@ internal partial class Module1 {
 
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void HandleUnloadException(b.LanguageSupport* languageSupport, Exception innerException) {
+    internal static unsafe void HandleUnloadException(CrtImplementationDetails.LanguageSupport* languageSupport, Exception innerException) {
         try {
             bool lastModule = Interlocked.Decrement(ref moduleCount) == 0;
             InvokeAppExitCallback();
@@ -804,7 +804,7 @@ internal partial class Module1 {
 
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void LoadNativeModule(b.LanguageSupport* languageSupport) {
+    internal static unsafe void LoadNativeModule(CrtImplementationDetails.LanguageSupport* languageSupport) {
         bool counted = false;
         RuntimeHelpers.PrepareConstrainedRegions();
         try {
@@ -833,12 +833,12 @@ internal partial class Module1 {
     /// Allocates the cookie's GCHandle inside the language-support block and returns the same
     /// pointer. Pair it with FreeNativeHandle.
     /// </summary>
-    internal static unsafe b.LanguageSupport* AllocateAndReturnHandle(b.LanguageSupport* languageSupport) {
+    internal static unsafe CrtImplementationDetails.LanguageSupport* AllocateAndReturnHandle(CrtImplementationDetails.LanguageSupport* languageSupport) {
         AllocGCHandle((NativeCookie*)languageSupport);
         return languageSupport;
     }
 
-    internal static unsafe void FreeNativeHandle(b.LanguageSupport* languageSupport) {
+    internal static unsafe void FreeNativeHandle(CrtImplementationDetails.LanguageSupport* languageSupport) {
         FreeGCHandle((NativeCookie*)languageSupport);
     }
 
@@ -969,7 +969,7 @@ internal partial class Module1 {
 
     [System.Diagnostics.DebuggerStepThrough]
     internal static ModuleHandle GetThisModuleHandle() {
-        return typeof(b.ThisModule).Module.ModuleHandle;
+        return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
     }
 
     [System.Diagnostics.DebuggerStepThrough]

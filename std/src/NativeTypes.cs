@@ -278,7 +278,7 @@ namespace std
     }
 }
 
-namespace b
+namespace CrtImplementationDetails
 {
     [StructLayout(LayoutKind.Sequential, Size = 4)]
     [UnsafeValueType]
