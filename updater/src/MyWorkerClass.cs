@@ -81,9 +81,9 @@ namespace updater
         public bool autoUpdateCheck()
         {
 
-            string i;
+            string range;
             int k, j;
-            string fn;
+            string gameFolder;
             
 
             try
@@ -97,13 +97,13 @@ namespace updater
                 {
                     // The reply is expected to be two comma-separated integers: the first is the
                     // upper bound k and the second the lower bound j.
-                    i = s.getchecksumfiles(this.pID.ToString(), this.vID);
+                    range = s.getchecksumfiles(this.pID.ToString(), this.vID);
                 }
 
-                string[] words = i.Split(',');
+                string[] words = range.Split(',');
                 k = Convert.ToInt32(words[0]);
                 j = Convert.ToInt32(words[1]);
-                fn = Path.Combine(this.gamesPATH, this.gamePATH);
+                gameFolder = Path.Combine(this.gamesPATH, this.gamePATH);
 
 
                 // Both bounds are inclusive: a reply of "12,3" checks entries 3 through 12, which
@@ -123,13 +123,13 @@ namespace updater
                     s = words2[0];
                     sChk = words2[1];
 
-                    // Path.Combine drops fn if s is a rooted path.
-                    string path = Path.Combine(fn, s);
+                    // Path.Combine drops gameFolder if s is a rooted path.
+                    string path = Path.Combine(gameFolder, s);
 
-                    bool folderEx = File.Exists(path);
+                    bool fileExists = File.Exists(path);
                     sFileCheckSum = "";
 
-                        if (folderEx)
+                        if (fileExists)
                         {
                             // The file is opened for reading only, so a read-only file is checked
                             // too; with no sharing, a file held open by another process throws and
