@@ -1294,7 +1294,7 @@ internal partial class Module1 {
     /// <summary>
     /// bk nodes keep a byte flag at offset 29, the byte FreeTreeK tests to stop its walk.
     /// </summary>
-    internal static unsafe sbyte* GetNodeColorPtr(std.bk._Node* _Pnode) {
+    internal static unsafe sbyte* GetNodeIsNilPtrK(std.bk._Node* _Pnode) {
         return (sbyte*)((byte*)_Pnode + 29);
     }
 
@@ -1302,7 +1302,7 @@ internal partial class Module1 {
     /// Offset 0 of a bk node is the link FreeTreeK follows to the next node after freeing the
     /// subtree at offset 8.
     /// </summary>
-    internal static unsafe std.bk._Node** GetNodeHeadLink(std.bk._Node* _Pnode) {
+    internal static unsafe std.bk._Node** GetNodeLeftLinkK(std.bk._Node* _Pnode) {
         return (std.bk._Node**)_Pnode;
     }
 
@@ -1314,7 +1314,7 @@ internal partial class Module1 {
     /// Dereferences the pointer at map offset 24 and returns the address of the link 4 bytes into
     /// that node, so callers can update the link in place.
     /// </summary>
-    internal static unsafe std.bk._Node** GetHeadLinkPtr(StdMapAz* map) {
+    internal static unsafe std.bk._Node** GetMapRootLinkPtr(StdMapAz* map) {
         return (std.bk._Node**)(*(byte**)((byte*)map + 24) + 4);
     }
 
@@ -1350,7 +1350,7 @@ internal partial class Module1 {
         return (sbyte*)((byte*)_Pnode + 29);
     }
 
-    internal static unsafe std.bj._Node** GetNodeBaseLink(std.bj._Node* _Pnode) {
+    internal static unsafe std.bj._Node** GetNodeLeftLink(std.bj._Node* _Pnode) {
         return (std.bj._Node**)_Pnode;
     }
 
@@ -1358,7 +1358,7 @@ internal partial class Module1 {
     /// A bj node has links at offsets 0, 4 and 8; FreeMapTree recurses through offset 8 and moves
     /// on through offset 0.
     /// </summary>
-    internal static unsafe std.bj._Node** GetNodeLeftLink(std.bj._Node* _Pnode) {
+    internal static unsafe std.bj._Node** GetNodeParentLink(std.bj._Node* _Pnode) {
         return (std.bj._Node**)((byte*)_Pnode + 4);
     }
 
@@ -1395,11 +1395,11 @@ internal partial class Module1 {
     /// <summary>
     /// Returns the byte at offset 28 of a bk node.
     /// </summary>
-    internal static unsafe sbyte* GetNodeIsNilPtrAz(std.bk._Node* _Pnode) {
+    internal static unsafe sbyte* GetNodeColorPtrK(std.bk._Node* _Pnode) {
         return (sbyte*)((byte*)_Pnode + 28);
     }
 
-    internal static unsafe std.bk._Node** GetNodeLeftLinkK(std.bk._Node* _Pnode) {
+    internal static unsafe std.bk._Node** GetNodeParentLinkK(std.bk._Node* _Pnode) {
         return (std.bk._Node**)((byte*)_Pnode + 4);
     }
 
@@ -1424,7 +1424,7 @@ internal partial class Module1 {
     /// <summary>
     /// Byte at offset 28 of a bj node, one below the flag at 29.
     /// </summary>
-    internal static unsafe sbyte* GetNodeValuePtrJ(std.bj._Node* _Pnode) {
+    internal static unsafe sbyte* GetNodeColorPtrJ(std.bj._Node* _Pnode) {
         return (sbyte*)((byte*)_Pnode + 28);
     }
 
